@@ -580,7 +580,7 @@ B SyleRo_LoadProject(Ctx *c, const char *ProjectFile)
 	OPEN;
 	FILE *file = fopen(ProjectFile, "r");
 	if (!file) return result(c, E_FILE);
-	char path[2 * TEXT];
+	char path[4096 + TEXT];
 	int n = folder(ProjectFile);
 	memcpy(path, ProjectFile, n);
 	B loaded = 1;
