@@ -334,14 +334,27 @@ B SyleRo_Op(Ctx *c, short StartChannel, short StopChannel, int Value)
 	return result(c, E_OK);
 }
 
+/* The states of io from start to stop as bits, bit 0 being start. */
+static uint64_t bits(const char *io, int start, int stop)
+{
+	uint64_t value = 0;
+	for (int i = start; i <= stop && i - start < 64; i++) value |= (uint64_t)io[i] << (i - start);
+	return value;
+}
+
 B SyleRo_ReadOp(Ctx *c, short StartChannel, short StopChannel, int *Value)
 {
 	OPEN;
 	RANGE(StartChannel, StopChannel - StartChannel + 1, IOS);
-	unsigned bits = 0;
-	for (int i = StartChannel; i <= StopChannel && i - StartChannel < 32; i++)
-		bits |= (unsigned)c->outputs[i] << (i - StartChannel);
-	*Value = (int)bits;
+	*Value = (int)(uint32_t)bits(c->outputs, StartChannel, StopChannel);
+	return result(c, E_OK);
+}
+
+B SyleRo_In(Ctx *c, short StartChannel, short StopChannel, double *Value)
+{
+	OPEN;
+	RANGE(StartChannel, StopChannel - StartChannel + 1, IOS);
+	*Value = (double)bits(c->inputs, StartChannel, StopChannel);
 	return result(c, E_OK);
 }
 
@@ -350,17 +363,6 @@ B SyleRo_InvertIn(Ctx *c, short Input, short State)
 	OPEN;
 	RANGE(Input, 1, IOS);
 	c->inputs[Input] = State != 0;
-	return result(c, E_OK);
-}
-
-B SyleRo_In(Ctx *c, short StartChannel, short StopChannel, double *Value)
-{
-	OPEN;
-	RANGE(StartChannel, StopChannel - StartChannel + 1, IOS);
-	double bits = 0;
-	for (int i = StartChannel; i <= StopChannel && i - StartChannel < 64; i++)
-		if (c->inputs[i]) bits += (double)(1ULL << (i - StartChannel));
-	*Value = bits;
 	return result(c, E_OK);
 }
 
