@@ -45,7 +45,7 @@ namespace BellaDex.CalvaNix
 		public delegate bool Delegate_SetVariable(IntPtr Context, string Variable, double Value);
 		public delegate bool Delegate_GetVariable(IntPtr Context, string Variable, out double Value);
 		public delegate bool Delegate_GetProcessVariable(IntPtr Context, short Variable, short Process, out double value);
-		public delegate bool Delegate_GetProcessVariablestr(IntPtr Context, string ProcessVarStr, short Process, StringBuilder ProcessVarOutput);
+		public delegate bool Delegate_GetProcessVariableStr(IntPtr Context, string ProcessVarStr, short Process, StringBuilder ProcessVarOutput);
 		public delegate bool Delegate_SetTable(IntPtr Context, int StartPosition, int NumberOfValues, IntPtr Values);
 		public delegate bool Delegate_GetTable(IntPtr Context, int StartPosition, int NumberOfValues, IntPtr Values);
 		public delegate bool Delegate_MoveRel(IntPtr Context, short Axes, System.IntPtr Distance, int Axis);
@@ -186,7 +186,7 @@ namespace BellaDex.CalvaNix
 		public readonly Delegate_SetVariable SetVariable;
 		public readonly Delegate_GetVariable GetVariable;
 		public readonly Delegate_GetProcessVariable GetProcessVariable;
-		public readonly Delegate_GetProcessVariablestr GetProcessVariablestr;
+		public readonly Delegate_GetProcessVariableStr GetProcessVariableStr;
 		public readonly Delegate_SetTable SetTable;
 		public readonly Delegate_GetTable GetTable;
 		public readonly Delegate_MoveRel MoveRel;
@@ -304,7 +304,7 @@ namespace BellaDex.CalvaNix
 			Delegate_GetSlotVariable GetSlotVariable, Delegate_SetPortVariable SetPortVariable, Delegate_GetPortVariable
 			GetPortVariable, Delegate_SetVr SetVr, Delegate_GetVr GetVr, Delegate_SetVrString SetVrString,
 			Delegate_GetVrString GetVrString, Delegate_SetVariable SetVariable, Delegate_GetVariable GetVariable,
-			Delegate_GetProcessVariable GetProcessVariable, Delegate_GetProcessVariablestr GetProcessVariablestr,
+			Delegate_GetProcessVariable GetProcessVariable, Delegate_GetProcessVariableStr GetProcessVariableStr,
 			Delegate_SetTable SetTable, Delegate_GetTable GetTable, Delegate_MoveRel MoveRel, Delegate_Base Base,
 			Delegate_MoveAbs MoveAbs, Delegate_MoveCirc MoveCirc, Delegate_AddAxis AddAxis, Delegate_Cambox Cambox,
 			Delegate_Cam Cam, Delegate_Cancel Cancel, Delegate_Connect Connect, Delegate_Datum Datum, Delegate_Forward
@@ -372,7 +372,7 @@ namespace BellaDex.CalvaNix
 			this.SetVariable = SetVariable;
 			this.GetVariable = GetVariable;
 			this.GetProcessVariable = GetProcessVariable;
-			this.GetProcessVariablestr = GetProcessVariablestr;
+			this.GetProcessVariableStr = GetProcessVariableStr;
 			this.SetTable = SetTable;
 			this.GetTable = GetTable;
 			this.MoveRel = MoveRel;

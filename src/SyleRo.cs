@@ -94,7 +94,7 @@ namespace BellaDex.CalvaNix
 		public bool GetVariable(string Variable, out double Value) => native.GetVariable(context, Variable, out Value);
 		public bool GetProcessVariable(short Variable, short Process, out double value) => native.GetProcessVariable(context, Variable, Process, out value);
 		public bool GetProcessVariableStr(string ProcessVarStr, short Process, out string ProcessVarOutput) =>
-			Text(b => native.GetProcessVariablestr(context, ProcessVarStr, Process, b), out ProcessVarOutput);
+			Text(b => native.GetProcessVariableStr(context, ProcessVarStr, Process, b), out ProcessVarOutput);
 		public bool SetTable(int StartPosition, double[] Values) => Pinned(Values, p => native.SetTable(context, StartPosition, Values.Length, p));
 		public bool GetTable(int StartPosition, double[] Values) => Pinned(Values, p => native.GetTable(context, StartPosition, Values.Length, p));
 		public bool MoveRel(double[] Distance, int Axis) => Pinned(Distance, p => native.MoveRel(context, (short)Distance.Length, p, Axis));

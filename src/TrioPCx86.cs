@@ -626,7 +626,7 @@ namespace BellaDex.CalvaNix
                 new Delegate_SetVariable(SyleRo_SetVariable),
                 new Delegate_GetVariable(SyleRo_GetVariable),
                 new Delegate_GetProcessVariable(SyleRo_GetProcessVariable),
-                new Delegate_GetProcessVariablestr(SyleRo_GetProcessVariableStr),
+                new Delegate_GetProcessVariableStr(SyleRo_GetProcessVariableStr),
                 new Delegate_SetTable(SyleRo_SetTable),
                 new Delegate_GetTable(SyleRo_GetTable),
                 new Delegate_MoveRel(SyleRo_MoveRel),
