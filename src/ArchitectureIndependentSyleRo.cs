@@ -48,9 +48,9 @@ namespace BellaDex.CalvaNix
 		public delegate bool Delegate_GetProcessVariableStr(IntPtr Context, string ProcessVarStr, short Process, StringBuilder ProcessVarOutput);
 		public delegate bool Delegate_SetTable(IntPtr Context, int StartPosition, int NumberOfValues, IntPtr Values);
 		public delegate bool Delegate_GetTable(IntPtr Context, int StartPosition, int NumberOfValues, IntPtr Values);
-		public delegate bool Delegate_MoveRel(IntPtr Context, short Axes, System.IntPtr Distance, int Axis);
+		public delegate bool Delegate_MoveRel(IntPtr Context, short Axes, IntPtr Distance, int Axis);
 		public delegate bool Delegate_Base(IntPtr Context, short Axes, double[] Order);
-		public delegate bool Delegate_MoveAbs(IntPtr Context, short Axes, System.IntPtr Distance, short Axis);
+		public delegate bool Delegate_MoveAbs(IntPtr Context, short Axes, IntPtr Distance, short Axis);
 		public delegate bool Delegate_MoveCirc(IntPtr Context, double FinishBase, double FinishNext, double CentreBase, double CentreNext, short Direction, int BaseAxis);
 		public delegate bool Delegate_AddAxis(IntPtr Context, short LinkAxis, int Axis);
 		public delegate bool Delegate_Cambox(IntPtr Context, short TableStart, short TableStop, double TableMultiplier, double LinkDistance, short LinkAxis, short LinkOptions, double LinkPos, int Axis);

@@ -207,7 +207,7 @@ namespace BellaDex.CalvaNix
         /// has to match its own signature.
         /// </summary>
         [DllImport(DLL, EntryPoint = "SyleRo_MoveRel", CharSet = CharSet.Ansi)]
-        private static extern bool SyleRo_MoveRel(IntPtr Context, short Axes, System.IntPtr Distance, int Axis);
+        private static extern bool SyleRo_MoveRel(IntPtr Context, short Axes, IntPtr Distance, int Axis);
 
         /// <summary>
         /// The double array is marshalled as a pointer to its first element, and the library reads
@@ -221,7 +221,7 @@ namespace BellaDex.CalvaNix
         /// short.
         /// </summary>
         [DllImport(DLL, EntryPoint = "SyleRo_MoveAbs", CharSet = CharSet.Ansi)]
-        private static extern bool SyleRo_MoveAbs(IntPtr Context, short Axes, System.IntPtr Distance, short Axis);
+        private static extern bool SyleRo_MoveAbs(IntPtr Context, short Axes, IntPtr Distance, short Axis);
 
         [DllImport(DLL, EntryPoint = "SyleRo_MoveCirc", CharSet = CharSet.Ansi)]
         private static extern bool SyleRo_MoveCirc(IntPtr Context, double FinishBase, double FinishNext, double CentreBase, double CentreNext, short Direction, int BaseAxis);
