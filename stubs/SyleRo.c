@@ -12,8 +12,8 @@
 #include <string.h>
 #include <strings.h>
 
-typedef int B;
-typedef B (*Callback)(void *EventContext, int EventType, int IntegerData, const char *StringData);
+typedef int BOOL;
+typedef BOOL (*Callback)(void *EventContext, int EventType, int IntegerData, const char *StringData);
 
 enum { WRITE_FAIL, READ_FAIL, MESSAGE, RECEIVE, BUFFER_OVERRUN, PROGRESS_CREATE, PROGRESS_DESTROY, PROGRESS_SET_POS, GET_CONTROLLER_KEY };
 enum { E_OK, E_PORT_CLOSED, E_OUT_OF_RANGE, E_NOT_FOUND, E_FILE, E_REFUSED };
@@ -40,7 +40,7 @@ typedef struct {
 	int received_count[CHANNELS];
 	Prog *programs;
 	int program_count, selected;
-	B scope_on;
+	BOOL scope_on;
 	int scope_start, scope_end;
 	char scope_params[TEXT];
 	Block blocks[BLOCKS];
@@ -49,14 +49,14 @@ typedef struct {
 #define OPEN if (!c->opened) return result(c, E_PORT_CLOSED)
 #define RANGE(start, count, size) if ((start) < 0 || (count) < 0 || (start) + (count) > (size)) return result(c, E_OUT_OF_RANGE)
 
-static B result(Ctx *c, int code) { c->error = code; return code == E_OK; }
+static BOOL result(Ctx *c, int code) { c->error = code; return code == E_OK; }
 
 static void raise(Ctx *c, int type, int data, const char *text)
 {
 	if (c->opened && c->callback) c->callback(c->event_context, type, data, text);
 }
 
-static B echo(Ctx *c, const char *format, ...)
+static BOOL echo(Ctx *c, const char *format, ...)
 {
 	OPEN;
 	char text[TEXT];
@@ -127,7 +127,7 @@ void SyleRo_DestroyContext(Ctx *c)
 
 void SyleRo_SetHost(Ctx *c, const char *Host) { snprintf(c->host, NAME, "%s", Host); }
 void SyleRo_SetHostAddress(Ctx *c, const char *HostAddress) { SyleRo_SetHost(c, HostAddress); }
-B SyleRo_SetBoard(Ctx *c, short Board) { c->board = Board; return result(c, E_OK); }
+BOOL SyleRo_SetBoard(Ctx *c, short Board) { c->board = Board; return result(c, E_OK); }
 int64_t SyleRo_GetBoard(Ctx *c) { return c->board; }
 void SyleRo_SetCmdProtocol(Ctx *c, int CmdProtocol) { c->cmd_protocol = CmdProtocol; }
 int SyleRo_GetCmdProtocol(Ctx *c) { return c->cmd_protocol; }
@@ -136,7 +136,7 @@ int SyleRo_GetFlushBeforeWrite(Ctx *c) { return c->flush_before_write; }
 void SyleRo_SetFastSerialMode(Ctx *c, int FastSerialMode) { c->fast_serial_mode = FastSerialMode; }
 int SyleRo_GetFastSerialMode(Ctx *c) { return c->fast_serial_mode; }
 int SyleRo_GetLastError(Ctx *c) { return c->error; }
-B SyleRo_IsError(Ctx *c) { return c->error != E_OK; }
+BOOL SyleRo_IsError(Ctx *c) { return c->error != E_OK; }
 
 /* A BSTR as 64-bit .NET on Linux frees it: 4 zero bytes, the byte count, UTF-16 text and a 0. */
 uint16_t *SyleRo_GetHostAddress(Ctx *c)
@@ -149,19 +149,19 @@ uint16_t *SyleRo_GetHostAddress(Ctx *c)
 	return text;
 }
 
-B SyleRo_ProductVersion(Ctx *c, char *Version, int VersionSize)
+BOOL SyleRo_ProductVersion(Ctx *c, char *Version, int VersionSize)
 {
 	snprintf(Version, VersionSize, "1.0 stand-in");
 	return result(c, E_OK);
 }
 
-B SyleRo_ProductName(Ctx *c, char *Name, int NameSize)
+BOOL SyleRo_ProductName(Ctx *c, char *Name, int NameSize)
 {
 	snprintf(Name, NameSize, "SyleRo controller stand-in");
 	return result(c, E_OK);
 }
 
-B SyleRo_Open(Ctx *c, short PortType, short PortId, void *NativeCommunicationsEventContext, Callback NativeCommunicationsEvent)
+BOOL SyleRo_Open(Ctx *c, short PortType, short PortId, void *NativeCommunicationsEventContext, Callback NativeCommunicationsEvent)
 {
 	if (!c->host[0] || PortType != ETHERNET || PortId == ANY) return result(c, E_REFUSED);
 	if (!c->open[(uint16_t)PortId]) c->opened++;
@@ -182,69 +182,69 @@ void SyleRo_Close(Ctx *c, short PortId)
 	}
 }
 
-B SyleRo_IsOpen(Ctx *c, short PortId) { return PortId == ANY ? c->opened > 0 : c->open[(uint16_t)PortId]; }
+BOOL SyleRo_IsOpen(Ctx *c, short PortId) { return PortId == ANY ? c->opened > 0 : c->open[(uint16_t)PortId]; }
 int SyleRo_GetConnectionType(Ctx *c) { return c->opened ? ETHERNET : -1; }
 
-B SyleRo_SetVariable(Ctx *c, const char *Variable, double Value) { SET("%s", Variable); }
-B SyleRo_GetVariable(Ctx *c, const char *Variable, double *Value) { GET("%s", Variable); }
-B SyleRo_SetAxisVariable(Ctx *c, const char *Variable, short Axis, double Value) { AXIS(Axis); SET("%s AXIS(%d)", Variable, a); }
-B SyleRo_GetAxisVariable(Ctx *c, const char *Variable, short Axis, double *Value) { AXIS(Axis); GET("%s AXIS(%d)", Variable, a); }
-B SyleRo_SetProcVariable(Ctx *c, const char *Variable, short Process, double Value) { SET("%s PROC(%d)", Variable, Process); }
-B SyleRo_GetProcVariable(Ctx *c, const char *Variable, short Proc, double *Value) { GET("%s PROC(%d)", Variable, Proc); }
-B SyleRo_SetProgramVariable(Ctx *c, const char *Variable, const char *Program, short Proc, double Value) { SET("%s %s PROC(%d)", Variable, Program, Proc); }
-B SyleRo_GetProgramVariable(Ctx *c, const char *Variable, const char *Program, short Proc, double *Value) { GET("%s %s PROC(%d)", Variable, Program, Proc); }
-B SyleRo_SetSlotVariable(Ctx *c, const char *Variable, short Slot, double Value) { SET("%s SLOT(%d)", Variable, Slot); }
-B SyleRo_GetSlotVariable(Ctx *c, const char *Variable, short Slot, double *Value) { GET("%s SLOT(%d)", Variable, Slot); }
-B SyleRo_SetPortVariable(Ctx *c, const char *Variable, short Port, double Value) { SET("%s PORT(%d)", Variable, Port); }
-B SyleRo_GetPortVariable(Ctx *c, const char *Variable, short Port, double *Value) { GET("%s PORT(%d)", Variable, Port); }
-B SyleRo_GetProcessVariable(Ctx *c, short Variable, short Process, double *Value) { GET("%d PROC(%d)", Variable, Process); }
-B SyleRo_Ain(Ctx *c, short Channel, double *Value) { GET("AIN(%d)", Channel); }
-B SyleRo_CoWrite(Ctx *c, short slotNumber, short address, int index, int subIndex, short type, double Value) { SET("CO(%d,%d,%d,%d)", slotNumber, address, index, subIndex); }
-B SyleRo_CoWriteAxis(Ctx *c, short AxisNumber, int index, int subIndex, short type, double Value) { SET("CO AXIS(%d,%d,%d)", AxisNumber, index, subIndex); }
+BOOL SyleRo_SetVariable(Ctx *c, const char *Variable, double Value) { SET("%s", Variable); }
+BOOL SyleRo_GetVariable(Ctx *c, const char *Variable, double *Value) { GET("%s", Variable); }
+BOOL SyleRo_SetAxisVariable(Ctx *c, const char *Variable, short Axis, double Value) { AXIS(Axis); SET("%s AXIS(%d)", Variable, a); }
+BOOL SyleRo_GetAxisVariable(Ctx *c, const char *Variable, short Axis, double *Value) { AXIS(Axis); GET("%s AXIS(%d)", Variable, a); }
+BOOL SyleRo_SetProcVariable(Ctx *c, const char *Variable, short Process, double Value) { SET("%s PROC(%d)", Variable, Process); }
+BOOL SyleRo_GetProcVariable(Ctx *c, const char *Variable, short Proc, double *Value) { GET("%s PROC(%d)", Variable, Proc); }
+BOOL SyleRo_SetProgramVariable(Ctx *c, const char *Variable, const char *Program, short Proc, double Value) { SET("%s %s PROC(%d)", Variable, Program, Proc); }
+BOOL SyleRo_GetProgramVariable(Ctx *c, const char *Variable, const char *Program, short Proc, double *Value) { GET("%s %s PROC(%d)", Variable, Program, Proc); }
+BOOL SyleRo_SetSlotVariable(Ctx *c, const char *Variable, short Slot, double Value) { SET("%s SLOT(%d)", Variable, Slot); }
+BOOL SyleRo_GetSlotVariable(Ctx *c, const char *Variable, short Slot, double *Value) { GET("%s SLOT(%d)", Variable, Slot); }
+BOOL SyleRo_SetPortVariable(Ctx *c, const char *Variable, short Port, double Value) { SET("%s PORT(%d)", Variable, Port); }
+BOOL SyleRo_GetPortVariable(Ctx *c, const char *Variable, short Port, double *Value) { GET("%s PORT(%d)", Variable, Port); }
+BOOL SyleRo_GetProcessVariable(Ctx *c, short Variable, short Process, double *Value) { GET("%d PROC(%d)", Variable, Process); }
+BOOL SyleRo_Ain(Ctx *c, short Channel, double *Value) { GET("AIN(%d)", Channel); }
+BOOL SyleRo_CoWrite(Ctx *c, short slotNumber, short address, int index, int subIndex, short type, double Value) { SET("CO(%d,%d,%d,%d)", slotNumber, address, index, subIndex); }
+BOOL SyleRo_CoWriteAxis(Ctx *c, short AxisNumber, int index, int subIndex, short type, double Value) { SET("CO AXIS(%d,%d,%d)", AxisNumber, index, subIndex); }
 
-B SyleRo_GetProcessVariableStr(Ctx *c, const char *ProcessVarStr, short Process, char *ProcessVarOutput)
+BOOL SyleRo_GetProcessVariableStr(Ctx *c, const char *ProcessVarStr, short Process, char *ProcessVarOutput)
 {
 	OPEN;
 	sprintf(ProcessVarOutput, "%g", *named(c, "%s PROC(%d)", ProcessVarStr, Process));
 	return result(c, E_OK);
 }
 
-B SyleRo_Aout(Ctx *c, short Channel, double Value, double *AoutVal)
+BOOL SyleRo_Aout(Ctx *c, short Channel, double Value, double *AoutVal)
 {
 	OPEN;
 	*AoutVal = *named(c, "AOUT(%d)", Channel) = Value;
 	return result(c, E_OK);
 }
 
-B SyleRo_MechatroLink(Ctx *c, short Module, short Function, short NumberOfParameter, double MLPParameter, double *PdResult)
+BOOL SyleRo_MechatroLink(Ctx *c, short Module, short Function, short NumberOfParameter, double MLPParameter, double *PdResult)
 {
 	OPEN;
 	*PdResult = *named(c, "MECHATROLINK(%d,%d)", Module, Function);
 	return echo(c, "MechatroLink(%d,%d,%d,%g)", Module, Function, NumberOfParameter, MLPParameter);
 }
 
-static B mark(Ctx *c, const char *name, short Axis, short *Value)
+static BOOL mark(Ctx *c, const char *name, short Axis, short *Value)
 {
 	AXIS(Axis);
 	*Value = (short)*named(c, "%s AXIS(%d)", name, a);
 	return result(c, E_OK);
 }
 
-B SyleRo_Mark(Ctx *c, short Axis, short *Value) { return mark(c, "MARK", Axis, Value); }
-B SyleRo_MarkB(Ctx *c, short Axis, short *Value) { return mark(c, "MARKB", Axis, Value); }
+BOOL SyleRo_Mark(Ctx *c, short Axis, short *Value) { return mark(c, "MARK", Axis, Value); }
+BOOL SyleRo_MarkB(Ctx *c, short Axis, short *Value) { return mark(c, "MARKB", Axis, Value); }
 
-static B to_vr(Ctx *c, int index, double value)
+static BOOL to_vr(Ctx *c, int index, double value)
 {
 	RANGE(index, 1, VRS);
 	c->vr[index] = value;
 	return result(c, E_OK);
 }
 
-B SyleRo_SetVr(Ctx *c, short Variable, double Value) { OPEN; return to_vr(c, Variable, Value); }
-B SyleRo_CoRead(Ctx *c, short slotNumber, short address, int index, int subIndex, short type, int vrNumber) { OPEN; return to_vr(c, vrNumber, *named(c, "CO(%d,%d,%d,%d)", slotNumber, address, index, subIndex)); }
-B SyleRo_CoReadAxis(Ctx *c, short AxisNumber, int index, int subIndex, short type, int VrNumber) { OPEN; return to_vr(c, VrNumber, *named(c, "CO AXIS(%d,%d,%d)", AxisNumber, index, subIndex)); }
+BOOL SyleRo_SetVr(Ctx *c, short Variable, double Value) { OPEN; return to_vr(c, Variable, Value); }
+BOOL SyleRo_CoRead(Ctx *c, short slotNumber, short address, int index, int subIndex, short type, int vrNumber) { OPEN; return to_vr(c, vrNumber, *named(c, "CO(%d,%d,%d,%d)", slotNumber, address, index, subIndex)); }
+BOOL SyleRo_CoReadAxis(Ctx *c, short AxisNumber, int index, int subIndex, short type, int VrNumber) { OPEN; return to_vr(c, VrNumber, *named(c, "CO AXIS(%d,%d,%d)", AxisNumber, index, subIndex)); }
 
-B SyleRo_GetVr(Ctx *c, short Variable, double *Value)
+BOOL SyleRo_GetVr(Ctx *c, short Variable, double *Value)
 {
 	OPEN;
 	RANGE(Variable, 1, VRS);
@@ -253,7 +253,7 @@ B SyleRo_GetVr(Ctx *c, short Variable, double *Value)
 }
 
 /* One character into each VR from at on, then a 0. */
-static B vr_string(Ctx *c, int at, const char *text, int length)
+static BOOL vr_string(Ctx *c, int at, const char *text, int length)
 {
 	RANGE(at, length + 1, VRS);
 	for (int i = 0; i < length; i++) c->vr[at + i] = (unsigned char)text[i];
@@ -261,13 +261,13 @@ static B vr_string(Ctx *c, int at, const char *text, int length)
 	return result(c, E_OK);
 }
 
-B SyleRo_SetVrString(Ctx *c, short VrPosition, const char *StringValue)
+BOOL SyleRo_SetVrString(Ctx *c, short VrPosition, const char *StringValue)
 {
 	OPEN;
 	return vr_string(c, VrPosition, StringValue, strlen(StringValue));
 }
 
-B SyleRo_GetVrString(Ctx *c, short VrPosition, char *StringValue)
+BOOL SyleRo_GetVrString(Ctx *c, short VrPosition, char *StringValue)
 {
 	OPEN;
 	RANGE(VrPosition, 1, VRS);
@@ -280,7 +280,7 @@ B SyleRo_GetVrString(Ctx *c, short VrPosition, char *StringValue)
 	return result(c, E_OK);
 }
 
-B SyleRo_SetTable(Ctx *c, int StartPosition, int NumberOfValues, double *Values)
+BOOL SyleRo_SetTable(Ctx *c, int StartPosition, int NumberOfValues, double *Values)
 {
 	OPEN;
 	RANGE(StartPosition, NumberOfValues, TABLE);
@@ -288,7 +288,7 @@ B SyleRo_SetTable(Ctx *c, int StartPosition, int NumberOfValues, double *Values)
 	return result(c, E_OK);
 }
 
-B SyleRo_GetTable(Ctx *c, int StartPosition, int NumberOfValues, double *Values)
+BOOL SyleRo_GetTable(Ctx *c, int StartPosition, int NumberOfValues, double *Values)
 {
 	OPEN;
 	RANGE(StartPosition, NumberOfValues, TABLE);
@@ -296,7 +296,7 @@ B SyleRo_GetTable(Ctx *c, int StartPosition, int NumberOfValues, double *Values)
 	return result(c, E_OK);
 }
 
-B SyleRo_Base(Ctx *c, short Axes, double *Order)
+BOOL SyleRo_Base(Ctx *c, short Axes, double *Order)
 {
 	OPEN;
 	if (Axes < 1 || Axes > AXES) return result(c, E_OUT_OF_RANGE);
@@ -308,7 +308,7 @@ B SyleRo_Base(Ctx *c, short Axes, double *Order)
 }
 
 /* Sets, or with relative adds to, the DPOS of the base group's axes, or of Axis, Axis+1, ... */
-static B move(Ctx *c, int Axes, const double *Distance, int Axis, B relative)
+static BOOL move(Ctx *c, int Axes, const double *Distance, int Axis, BOOL relative)
 {
 	OPEN;
 	if (Axes < 0 || Axes > (Axis < 0 ? c->base_count : AXES - Axis)) return result(c, E_OUT_OF_RANGE);
@@ -319,13 +319,13 @@ static B move(Ctx *c, int Axes, const double *Distance, int Axis, B relative)
 	return result(c, E_OK);
 }
 
-B SyleRo_MoveAbs(Ctx *c, short Axes, double *Distance, short Axis) { return move(c, Axes, Distance, Axis, 0); }
-B SyleRo_MoveAbsSP(Ctx *c, short Axes, double *Distance, short Axis) { return move(c, Axes, Distance, Axis, 0); }
-B SyleRo_MoveRel(Ctx *c, short Axes, double *Distance, int Axis) { return move(c, Axes, Distance, Axis, 1); }
-B SyleRo_MoveRelSP(Ctx *c, short Axes, double *Distance, int Axis) { return move(c, Axes, Distance, Axis, 1); }
-B SyleRo_Defpos(Ctx *c, double Value, short Axis) { AXIS(Axis); SET("DPOS AXIS(%d)", a); }
+BOOL SyleRo_MoveAbs(Ctx *c, short Axes, double *Distance, short Axis) { return move(c, Axes, Distance, Axis, 0); }
+BOOL SyleRo_MoveAbsSP(Ctx *c, short Axes, double *Distance, short Axis) { return move(c, Axes, Distance, Axis, 0); }
+BOOL SyleRo_MoveRel(Ctx *c, short Axes, double *Distance, int Axis) { return move(c, Axes, Distance, Axis, 1); }
+BOOL SyleRo_MoveRelSP(Ctx *c, short Axes, double *Distance, int Axis) { return move(c, Axes, Distance, Axis, 1); }
+BOOL SyleRo_Defpos(Ctx *c, double Value, short Axis) { AXIS(Axis); SET("DPOS AXIS(%d)", a); }
 
-B SyleRo_Op(Ctx *c, short StartChannel, short StopChannel, int Value)
+BOOL SyleRo_Op(Ctx *c, short StartChannel, short StopChannel, int Value)
 {
 	OPEN;
 	RANGE(StartChannel, StopChannel - StartChannel + 1, IOS);
@@ -342,7 +342,7 @@ static uint64_t bits(const char *io, int start, int stop)
 	return value;
 }
 
-B SyleRo_ReadOp(Ctx *c, short StartChannel, short StopChannel, int *Value)
+BOOL SyleRo_ReadOp(Ctx *c, short StartChannel, short StopChannel, int *Value)
 {
 	OPEN;
 	RANGE(StartChannel, StopChannel - StartChannel + 1, IOS);
@@ -350,7 +350,7 @@ B SyleRo_ReadOp(Ctx *c, short StartChannel, short StopChannel, int *Value)
 	return result(c, E_OK);
 }
 
-B SyleRo_In(Ctx *c, short StartChannel, short StopChannel, double *Value)
+BOOL SyleRo_In(Ctx *c, short StartChannel, short StopChannel, double *Value)
 {
 	OPEN;
 	RANGE(StartChannel, StopChannel - StartChannel + 1, IOS);
@@ -358,7 +358,7 @@ B SyleRo_In(Ctx *c, short StartChannel, short StopChannel, double *Value)
 	return result(c, E_OK);
 }
 
-B SyleRo_InvertIn(Ctx *c, short Input, short State)
+BOOL SyleRo_InvertIn(Ctx *c, short Input, short State)
 {
 	OPEN;
 	RANGE(Input, 1, IOS);
@@ -382,13 +382,13 @@ static int field(const char *received, int count, const char *stops)
 	return n;
 }
 
-static B read_fail(Ctx *c, short Channel)
+static BOOL read_fail(Ctx *c, short Channel)
 {
 	raise(c, READ_FAIL, Channel, NULL);
 	return result(c, E_NOT_FOUND);
 }
 
-B SyleRo_SendData(Ctx *c, short Channel, const char *Data)
+BOOL SyleRo_SendData(Ctx *c, short Channel, const char *Data)
 {
 	CHANNEL;
 	int length = strlen(Data);
@@ -402,7 +402,7 @@ B SyleRo_SendData(Ctx *c, short Channel, const char *Data)
 	return result(c, E_OK);
 }
 
-B SyleRo_Key(Ctx *c, short Channel, short *Value)
+BOOL SyleRo_Key(Ctx *c, short Channel, short *Value)
 {
 	OPEN;
 	RANGE(Channel, 1, CHANNELS);
@@ -410,7 +410,7 @@ B SyleRo_Key(Ctx *c, short Channel, short *Value)
 	return result(c, E_OK);
 }
 
-B SyleRo_Get(Ctx *c, short Channel, short *Value)
+BOOL SyleRo_Get(Ctx *c, short Channel, short *Value)
 {
 	CHANNEL;
 	if (!*count) return read_fail(c, Channel);
@@ -419,7 +419,7 @@ B SyleRo_Get(Ctx *c, short Channel, short *Value)
 	return result(c, E_OK);
 }
 
-B SyleRo_Input(Ctx *c, short Channel, double *Value)
+BOOL SyleRo_Input(Ctx *c, short Channel, double *Value)
 {
 	CHANNEL;
 	if (!*count) return read_fail(c, Channel);
@@ -432,7 +432,7 @@ B SyleRo_Input(Ctx *c, short Channel, double *Value)
 	return result(c, E_OK);
 }
 
-B SyleRo_Linput(Ctx *c, short Channel, short StartVr)
+BOOL SyleRo_Linput(Ctx *c, short Channel, short StartVr)
 {
 	CHANNEL;
 	if (!*count) return read_fail(c, Channel);
@@ -442,7 +442,7 @@ B SyleRo_Linput(Ctx *c, short Channel, short StartVr)
 	return result(c, E_OK);
 }
 
-B SyleRo_GetData(Ctx *c, short Channel, char *Data, int SizeData)
+BOOL SyleRo_GetData(Ctx *c, short Channel, char *Data, int SizeData)
 {
 	CHANNEL;
 	int n = *count < SizeData - 1 ? *count : SizeData - 1;
@@ -482,14 +482,14 @@ static void insert(Prog *p, int at, const char *line)
 	p->count++;
 }
 
-B SyleRo_New(Ctx *c, const char *Program)
+BOOL SyleRo_New(Ctx *c, const char *Program)
 {
 	OPEN;
 	make(c, Program);
 	return result(c, E_OK);
 }
 
-B SyleRo_Select(Ctx *c, const char *Program)
+BOOL SyleRo_Select(Ctx *c, const char *Program)
 {
 	OPEN;
 	Prog *p = find(c, Program);
@@ -498,7 +498,7 @@ B SyleRo_Select(Ctx *c, const char *Program)
 	return result(c, E_OK);
 }
 
-B SyleRo_InsertLine(Ctx *c, const char *Program, short LineNumber, const char *Line)
+BOOL SyleRo_InsertLine(Ctx *c, const char *Program, short LineNumber, const char *Line)
 {
 	OPEN;
 	Prog *p = find(c, Program);
@@ -507,7 +507,7 @@ B SyleRo_InsertLine(Ctx *c, const char *Program, short LineNumber, const char *L
 	return result(c, E_OK);
 }
 
-B SyleRo_Dir(Ctx *c, char *Directory, int DirectorySize, const char *Option)
+BOOL SyleRo_Dir(Ctx *c, char *Directory, int DirectorySize, const char *Option)
 {
 	OPEN;
 	int used = 0;
@@ -523,18 +523,18 @@ B SyleRo_Dir(Ctx *c, char *Directory, int DirectorySize, const char *Option)
 }
 
 /* Run and Stop act only on a program that the controller holds. */
-static B held(Ctx *c, const char *routine, const char *Program, int Process)
+static BOOL held(Ctx *c, const char *routine, const char *Program, int Process)
 {
 	OPEN;
 	return find(c, Program) ? echo(c, "%s(%s,%d)", routine, Program, Process) : result(c, E_NOT_FOUND);
 }
 
-B SyleRo_Run(Ctx *c, const char *Program, int Process) { return held(c, "Run", Program, Process); }
-B SyleRo_Stop(Ctx *c, const char *Program, int Process) { return held(c, "Stop", Program, Process); }
-B SyleRo_Execute(Ctx *c, const char *Command) { return echo(c, "%s", Command); }
+BOOL SyleRo_Run(Ctx *c, const char *Program, int Process) { return held(c, "Run", Program, Process); }
+BOOL SyleRo_Stop(Ctx *c, const char *Program, int Process) { return held(c, "Stop", Program, Process); }
+BOOL SyleRo_Execute(Ctx *c, const char *Command) { return echo(c, "%s", Command); }
 
 /* Reads a text file into the program called name, or keeps nothing when name is NULL. */
-static B load(Ctx *c, const char *path, const char *name)
+static BOOL load(Ctx *c, const char *path, const char *name)
 {
 	OPEN;
 	FILE *file = fopen(path, "r");
@@ -568,7 +568,7 @@ static int folder(const char *path)
 	return n;
 }
 
-B SyleRo_LoadProgram(Ctx *c, const char *ProgramFile, B SlowLoad)
+BOOL SyleRo_LoadProgram(Ctx *c, const char *ProgramFile, BOOL SlowLoad)
 {
 	char name[NAME];
 	snprintf(name, NAME, "%s", ProgramFile + folder(ProgramFile));
@@ -577,7 +577,7 @@ B SyleRo_LoadProgram(Ctx *c, const char *ProgramFile, B SlowLoad)
 	return load(c, ProgramFile, name);
 }
 
-B SyleRo_LoadProject(Ctx *c, const char *ProjectFile)
+BOOL SyleRo_LoadProject(Ctx *c, const char *ProjectFile)
 {
 	OPEN;
 	FILE *file = fopen(ProjectFile, "r");
@@ -585,7 +585,7 @@ B SyleRo_LoadProject(Ctx *c, const char *ProjectFile)
 	char path[4096 + TEXT];
 	int n = folder(ProjectFile);
 	memcpy(path, ProjectFile, n);
-	B loaded = 1;
+	BOOL loaded = 1;
 	while (loaded && fgets(path + n, TEXT, file)) {
 		path[n + strcspn(path + n, "\r\n")] = 0;
 		if (path[n]) loaded = SyleRo_LoadProgram(c, path, 0);
@@ -594,10 +594,10 @@ B SyleRo_LoadProject(Ctx *c, const char *ProjectFile)
 	return loaded && result(c, E_OK);
 }
 
-B SyleRo_LoadSystem(Ctx *c, const char *SystemFile) { return load(c, SystemFile, NULL); }
+BOOL SyleRo_LoadSystem(Ctx *c, const char *SystemFile) { return load(c, SystemFile, NULL); }
 
-B SyleRo_TextFileLoader(Ctx *c, const char *SourceFile, int DestinationMemory, const char *DestinationFile, int Protocol, B Compression,
-	int CompressionLevel, B Timeout, int TimeoutSeconds, int Direction)
+BOOL SyleRo_TextFileLoader(Ctx *c, const char *SourceFile, int DestinationMemory, const char *DestinationFile, int Protocol, BOOL Compression,
+	int CompressionLevel, BOOL Timeout, int TimeoutSeconds, int Direction)
 {
 	if (Direction == 0) return load(c, SourceFile, DestinationFile);
 	OPEN;
@@ -611,17 +611,17 @@ B SyleRo_TextFileLoader(Ctx *c, const char *SourceFile, int DestinationMemory, c
 }
 
 /* The stand-in holds no controller key, so a protected project never loads here. */
-static B refuse_key(Ctx *c)
+static BOOL refuse_key(Ctx *c)
 {
 	OPEN;
 	raise(c, GET_CONTROLLER_KEY, 0, NULL);
 	return result(c, E_REFUSED);
 }
 
-B SyleRo_LoadProjectEncryptedKey(Ctx *c, const char *ProjectFile, const char *ControllerKey, int KeyType) { return refuse_key(c); }
-B SyleRo_LoadProjectEncryptedRegistry(Ctx *c, const char *ProjectFile, const char *ControllerKey, const char *RegistryKeyType) { return refuse_key(c); }
+BOOL SyleRo_LoadProjectEncryptedKey(Ctx *c, const char *ProjectFile, const char *ControllerKey, int KeyType) { return refuse_key(c); }
+BOOL SyleRo_LoadProjectEncryptedRegistry(Ctx *c, const char *ProjectFile, const char *ControllerKey, const char *RegistryKeyType) { return refuse_key(c); }
 
-B SyleRo_Scope(Ctx *c, B OnOff, int SamplePeriod, int TableStart, int TableEnd, const char *CaptureParams)
+BOOL SyleRo_Scope(Ctx *c, BOOL OnOff, int SamplePeriod, int TableStart, int TableEnd, const char *CaptureParams)
 {
 	OPEN;
 	RANGE(TableStart, TableEnd - TableStart + 1, TABLE);
@@ -632,14 +632,14 @@ B SyleRo_Scope(Ctx *c, B OnOff, int SamplePeriod, int TableStart, int TableEnd, 
 	return result(c, E_OK);
 }
 
-B SyleRo_ScopeOnOff(Ctx *c, B OnOff)
+BOOL SyleRo_ScopeOnOff(Ctx *c, BOOL OnOff)
 {
 	OPEN;
 	c->scope_on = OnOff;
 	return result(c, E_OK);
 }
 
-B SyleRo_Trigger(Ctx *c)
+BOOL SyleRo_Trigger(Ctx *c)
 {
 	OPEN;
 	if (!c->scope_on) return result(c, E_OK);
@@ -655,7 +655,7 @@ B SyleRo_Trigger(Ctx *c)
 }
 
 /* Parameter blocks: a kind and a list of entries, names or, for VR and TABLE blocks, indexes. */
-static B append(Ctx *c, Block *b, const char *entry)
+static BOOL append(Ctx *c, Block *b, const char *entry)
 {
 	b->entries = realloc(b->entries, (b->count + 1) * NAME);
 	snprintf(b->entries[b->count++], NAME, "%s", entry);
@@ -664,7 +664,7 @@ static B append(Ctx *c, Block *b, const char *entry)
 
 static Block *block(Ctx *c, int BlockNumber) { return BlockNumber >= 0 && BlockNumber < BLOCKS ? &c->blocks[BlockNumber] : NULL; }
 
-static B define(Ctx *c, int BlockNumber, int kind, const char *program, int process, const char *entry)
+static BOOL define(Ctx *c, int BlockNumber, int kind, const char *program, int process, const char *entry)
 {
 	OPEN;
 	Block *b = block(c, BlockNumber);
@@ -675,32 +675,32 @@ static B define(Ctx *c, int BlockNumber, int kind, const char *program, int proc
 	return append(c, b, entry);
 }
 
-static B define_index(Ctx *c, int BlockNumber, int kind, short index)
+static BOOL define_index(Ctx *c, int BlockNumber, int kind, short index)
 {
 	char text[8];
 	sprintf(text, "%d", index);
 	return define(c, BlockNumber, kind, "", 0, text);
 }
 
-B SyleRo_PRMBLK_DefineAxis(Ctx *c, int BlockNumber, const char *Variable) { return define(c, BlockNumber, AXIS_BLOCK, "", 0, Variable); }
-B SyleRo_PRMBLK_DefineSystem(Ctx *c, int BlockNumber, const char *Variable) { return define(c, BlockNumber, SYSTEM_BLOCK, "", 0, Variable); }
-B SyleRo_PRMBLK_DefineVr(Ctx *c, int BlockNumber, short Variable) { return define_index(c, BlockNumber, VR_BLOCK, Variable); }
-B SyleRo_PRMBLK_DefineTable(Ctx *c, int BlockNumber, short Variable) { return define_index(c, BlockNumber, TABLE_BLOCK, Variable); }
+BOOL SyleRo_PRMBLK_DefineAxis(Ctx *c, int BlockNumber, const char *Variable) { return define(c, BlockNumber, AXIS_BLOCK, "", 0, Variable); }
+BOOL SyleRo_PRMBLK_DefineSystem(Ctx *c, int BlockNumber, const char *Variable) { return define(c, BlockNumber, SYSTEM_BLOCK, "", 0, Variable); }
+BOOL SyleRo_PRMBLK_DefineVr(Ctx *c, int BlockNumber, short Variable) { return define_index(c, BlockNumber, VR_BLOCK, Variable); }
+BOOL SyleRo_PRMBLK_DefineTable(Ctx *c, int BlockNumber, short Variable) { return define_index(c, BlockNumber, TABLE_BLOCK, Variable); }
 
-B SyleRo_PRMBLK_DefineProgram(Ctx *c, int BlockNumber, const char *ProgramName, int ProcessNumber, const char *Variable)
+BOOL SyleRo_PRMBLK_DefineProgram(Ctx *c, int BlockNumber, const char *ProgramName, int ProcessNumber, const char *Variable)
 {
 	return define(c, BlockNumber, PROGRAM_BLOCK, ProgramName, ProcessNumber, Variable);
 }
 
 #define DEFINED OPEN; Block *b = block(c, BlockNumber); if (!b || !b->kind) return result(c, E_NOT_FOUND)
 
-B SyleRo_PRMBLK_Append(Ctx *c, int BlockNumber, const char *Variable)
+BOOL SyleRo_PRMBLK_Append(Ctx *c, int BlockNumber, const char *Variable)
 {
 	DEFINED;
 	return append(c, b, Variable);
 }
 
-B SyleRo_PRMBLK_Delete(Ctx *c, int BlockNumber)
+BOOL SyleRo_PRMBLK_Delete(Ctx *c, int BlockNumber)
 {
 	DEFINED;
 	free(b->entries);
@@ -708,7 +708,7 @@ B SyleRo_PRMBLK_Delete(Ctx *c, int BlockNumber)
 	return result(c, E_OK);
 }
 
-B SyleRo_PRMBLK_GetAxis(Ctx *c, int BlockNumber, int Axis, B All, double *Variable)
+BOOL SyleRo_PRMBLK_GetAxis(Ctx *c, int BlockNumber, int Axis, BOOL All, double *Variable)
 {
 	DEFINED;
 	AXIS(Axis);
@@ -726,55 +726,55 @@ B SyleRo_PRMBLK_GetAxis(Ctx *c, int BlockNumber, int Axis, B All, double *Variab
 	return result(c, E_OK);
 }
 
-B SyleRo_PRMBLK_Get(Ctx *c, int BlockNumber, B all, double *Variable) { return SyleRo_PRMBLK_GetAxis(c, BlockNumber, -1, all, Variable); }
+BOOL SyleRo_PRMBLK_Get(Ctx *c, int BlockNumber, BOOL all, double *Variable) { return SyleRo_PRMBLK_GetAxis(c, BlockNumber, -1, all, Variable); }
 
 /* Routines that act on the controller and keep no state here. */
-B SyleRo_MoveCirc(Ctx *c, double a, double b, double d, double e, short f, int g) { return echo(c, "MoveCirc(%g,%g,%g,%g,%d,%d)", a, b, d, e, f, g); }
-B SyleRo_AddAxis(Ctx *c, short a, int b) { return echo(c, "AddAxis(%d,%d)", a, b); }
-B SyleRo_Cambox(Ctx *c, short a, short b, double d, double e, short f, short g, double h, int i) { return echo(c, "Cambox(%d,%d,%g,%g,%d,%d,%g,%d)", a, b, d, e, f, g, h, i); }
-B SyleRo_Cam(Ctx *c, short a, short b, double d, double e, int f) { return echo(c, "Cam(%d,%d,%g,%g,%d)", a, b, d, e, f); }
-B SyleRo_Cancel(Ctx *c, short a, int b) { return echo(c, "Cancel(%d,%d)", a, b); }
-B SyleRo_Connect(Ctx *c, double a, short b, int d) { return echo(c, "Connect(%g,%d,%d)", a, b, d); }
-B SyleRo_Datum(Ctx *c, short a, int b) { return echo(c, "Datum(%d,%d)", a, b); }
-B SyleRo_Forward(Ctx *c, int a) { return echo(c, "Forward(%d)", a); }
-B SyleRo_MoveHelical(Ctx *c, double a, double b, double d, double e, short f, double g, short h) { return echo(c, "MoveHelical(%g,%g,%g,%g,%d,%g,%d)", a, b, d, e, f, g, h); }
-B SyleRo_MoveLink(Ctx *c, double a, double b, double d, double e, short f, short g, double h, short i) { return echo(c, "MoveLink(%g,%g,%g,%g,%d,%d,%g,%d)", a, b, d, e, f, g, h, i); }
-B SyleRo_MoveModify(Ctx *c, double a, short b) { return echo(c, "MoveModify(%g,%d)", a, b); }
-B SyleRo_RapidStop(Ctx *c) { return echo(c, "RapidStop()"); }
-B SyleRo_Reverse(Ctx *c, short a) { return echo(c, "Reverse(%d)", a); }
-B SyleRo_PswitchOff(Ctx *c, short a, short b) { return echo(c, "PswitchOff(%d,%d)", a, b); }
-B SyleRo_Pswitch(Ctx *c, short a, short b, int d, int e, int f, double g, double h) { return echo(c, "Pswitch(%d,%d,%d,%d,%d,%g,%g)", a, b, d, e, f, g, h); }
-B SyleRo_ReadPacket(Ctx *c, short a, short b, short d, short e) { return echo(c, "ReadPacket(%d,%d,%d,%d)", a, b, d, e); }
-B SyleRo_Regist1(Ctx *c, short a) { return echo(c, "Regist1(%d)", a); }
-B SyleRo_Regist2(Ctx *c, short a, double b) { return echo(c, "Regist2(%d,%g)", a, b); }
-B SyleRo_Setcom(Ctx *c, int a, short b, short d, short e, short f, int g) { return echo(c, "Setcom(%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g); }
-B SyleRo_StepRatio(Ctx *c, int a, int b, short d) { return echo(c, "StepRatio(%d,%d,%d)", a, b, d); }
-B SyleRo_ConnPath(Ctx *c, double a, short b, short d) { return echo(c, "ConnPath(%g,%d,%d)", a, b, d); }
-B SyleRo_UserFrame(Ctx *c, short a, short b, double *d) { return echo(c, "UserFrame(%d,%d)", a, b); }
-B SyleRo_UserFrameB(Ctx *c, short a) { return echo(c, "UserFrameB(%d)", a); }
-B SyleRo_EncoderRatio(Ctx *c, int a, int b, short d) { return echo(c, "EncoderRatio(%d,%d,%d)", a, b, d); }
-B SyleRo_MoveSpherical(Ctx *c, double a, double b, double d, double e, double f, double g, short h, short i, short j, double k, double l, double m) { return echo(c, "MoveSpherical(%g,%g,%g,%g,%g,%g,%d,%d,%d,%g,%g,%g)", a, b, d, e, f, g, h, i, j, k, l, m); }
-B SyleRo_MoveSphericalSP(Ctx *c, double a, double b, double d, double e, double f, double g, short h, short i, short j, double k, double l, double m) { return echo(c, "MoveSphericalSP(%g,%g,%g,%g,%g,%g,%d,%d,%d,%g,%g,%g)", a, b, d, e, f, g, h, i, j, k, l, m); }
-B SyleRo_MoveCircSP(Ctx *c, double a, double b, double d, double e, short f, short g, short h, short i) { return echo(c, "MoveCircSP(%g,%g,%g,%g,%d,%d,%d,%d)", a, b, d, e, f, g, h, i); }
-B SyleRo_MoveHelicalSP(Ctx *c, double a, double b, double d, double e, short f, double g, short h, short i) { return echo(c, "MoveHelicalSP(%g,%g,%g,%g,%d,%g,%d,%d)", a, b, d, e, f, g, h, i); }
-B SyleRo_FrameGroup(Ctx *c, short a, short b, short d) { return echo(c, "FrameGroup(%d,%d,%d)", a, b, d); }
-B SyleRo_MoveContour(Ctx *c, short a, short b, short d, short e, short f, short g, short h, short i, short j) { return echo(c, "MoveContour(%d,%d,%d,%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g, h, i, j); }
-B SyleRo_FrameTrans(Ctx *c, short a, short b, short d, double e, short f) { return echo(c, "FrameTrans(%d,%d,%d,%g,%d)", a, b, d, e, f); }
-B SyleRo_UserFrameTrans(Ctx *c, short a, short b, short d, short e, short f, short g, short h) { return echo(c, "UserFrameTrans(%d,%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g, h); }
-B SyleRo_AddDac(Ctx *c, short a, short b) { return echo(c, "AddDac(%d,%d)", a, b); }
-B SyleRo_AxesDiff(Ctx *c, short a, short b, short d) { return echo(c, "AxesDiff(%d,%d,%d)", a, b, d); }
-B SyleRo_FlexLink(Ctx *c, double a, double b, double d, short e, short f, short g, short h, short i, short j, double k, short l) { return echo(c, "FlexLink(%g,%g,%g,%d,%d,%d,%d,%d,%d,%g,%d)", a, b, d, e, f, g, h, i, j, k, l); }
-B SyleRo_HwPswitch(Ctx *c, short a, short b, short d, int e, int f, short g) { return echo(c, "HwPswitch(%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g); }
-B SyleRo_MoveRelSeq(Ctx *c, short a, short b, short d, short e, double f, short g, double h, short i) { return echo(c, "MoveRelSeq(%d,%d,%d,%d,%g,%d,%g,%d)", a, b, d, e, f, g, h, i); }
-B SyleRo_MoveAbsSeq(Ctx *c, short a, short b, short d, short e, double f, short g, double h, short i) { return echo(c, "MoveAbsSeq(%d,%d,%d,%d,%g,%d,%g,%d)", a, b, d, e, f, g, h, i); }
-B SyleRo_MoveAdd(Ctx *c, double a, short b) { return echo(c, "MoveAdd(%g,%d)", a, b); }
-B SyleRo_MovePick(Ctx *c, short a, double b, double d, double e, double f, double g, double h, double i, double j, double k, double l, double m, double n, short o) { return echo(c, "MovePick(%d,%g,%g,%g,%g,%g,%g,%g,%g,%g,%g,%g,%g,%d)", a, b, d, e, f, g, h, i, j, k, l, m, n, o); }
-B SyleRo_MoveDispense(Ctx *c, short a, short b, short d, short e, short f, short g, short h, short i, short j, short k) { return echo(c, "MoveDispense(%d,%d,%d,%d,%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g, h, i, j, k); }
-B SyleRo_MoveTang(Ctx *c, double a, short b, short d) { return echo(c, "MoveTang(%g,%d,%d)", a, b, d); }
-B SyleRo_SphereCentre(Ctx *c, short a, short b, short d) { return echo(c, "SphereCentre(%d,%d,%d)", a, b, d); }
-B SyleRo_Sync(Ctx *c, short a, double b, double d, short e, double f, double g, double h, short i) { return echo(c, "Sync(%d,%g,%g,%d,%g,%g,%g,%d)", a, b, d, e, f, g, h, i); }
-B SyleRo_ToolOffset(Ctx *c, short a, double b, double d, double e) { return echo(c, "ToolOffset(%d,%g,%g,%g)", a, b, d, e); }
-B SyleRo_PWMControl(Ctx *c, short a, double b, short d, short e, short f, short g, short h) { return echo(c, "PWMControl(%d,%g,%d,%d,%d,%d,%d)", a, b, d, e, f, g, h); }
-B SyleRo_SetMotion(Ctx *c, short a, double b, double d, double e, double f) { return echo(c, "SetMotion(%d,%g,%g,%g,%g)", a, b, d, e, f); }
-B SyleRo_SetMotionSP(Ctx *c, short a, double b, double d, double e, double f, double g, double h, double i, double j) { return echo(c, "SetMotionSP(%d,%g,%g,%g,%g,%g,%g,%g,%g)", a, b, d, e, f, g, h, i, j); }
-B SyleRo_Backlash(Ctx *c, short a, short b, double d, double e, double f) { return echo(c, "Backlash(%d,%d,%g,%g,%g)", a, b, d, e, f); }
+BOOL SyleRo_MoveCirc(Ctx *c, double a, double b, double d, double e, short f, int g) { return echo(c, "MoveCirc(%g,%g,%g,%g,%d,%d)", a, b, d, e, f, g); }
+BOOL SyleRo_AddAxis(Ctx *c, short a, int b) { return echo(c, "AddAxis(%d,%d)", a, b); }
+BOOL SyleRo_Cambox(Ctx *c, short a, short b, double d, double e, short f, short g, double h, int i) { return echo(c, "Cambox(%d,%d,%g,%g,%d,%d,%g,%d)", a, b, d, e, f, g, h, i); }
+BOOL SyleRo_Cam(Ctx *c, short a, short b, double d, double e, int f) { return echo(c, "Cam(%d,%d,%g,%g,%d)", a, b, d, e, f); }
+BOOL SyleRo_Cancel(Ctx *c, short a, int b) { return echo(c, "Cancel(%d,%d)", a, b); }
+BOOL SyleRo_Connect(Ctx *c, double a, short b, int d) { return echo(c, "Connect(%g,%d,%d)", a, b, d); }
+BOOL SyleRo_Datum(Ctx *c, short a, int b) { return echo(c, "Datum(%d,%d)", a, b); }
+BOOL SyleRo_Forward(Ctx *c, int a) { return echo(c, "Forward(%d)", a); }
+BOOL SyleRo_MoveHelical(Ctx *c, double a, double b, double d, double e, short f, double g, short h) { return echo(c, "MoveHelical(%g,%g,%g,%g,%d,%g,%d)", a, b, d, e, f, g, h); }
+BOOL SyleRo_MoveLink(Ctx *c, double a, double b, double d, double e, short f, short g, double h, short i) { return echo(c, "MoveLink(%g,%g,%g,%g,%d,%d,%g,%d)", a, b, d, e, f, g, h, i); }
+BOOL SyleRo_MoveModify(Ctx *c, double a, short b) { return echo(c, "MoveModify(%g,%d)", a, b); }
+BOOL SyleRo_RapidStop(Ctx *c) { return echo(c, "RapidStop()"); }
+BOOL SyleRo_Reverse(Ctx *c, short a) { return echo(c, "Reverse(%d)", a); }
+BOOL SyleRo_PswitchOff(Ctx *c, short a, short b) { return echo(c, "PswitchOff(%d,%d)", a, b); }
+BOOL SyleRo_Pswitch(Ctx *c, short a, short b, int d, int e, int f, double g, double h) { return echo(c, "Pswitch(%d,%d,%d,%d,%d,%g,%g)", a, b, d, e, f, g, h); }
+BOOL SyleRo_ReadPacket(Ctx *c, short a, short b, short d, short e) { return echo(c, "ReadPacket(%d,%d,%d,%d)", a, b, d, e); }
+BOOL SyleRo_Regist1(Ctx *c, short a) { return echo(c, "Regist1(%d)", a); }
+BOOL SyleRo_Regist2(Ctx *c, short a, double b) { return echo(c, "Regist2(%d,%g)", a, b); }
+BOOL SyleRo_Setcom(Ctx *c, int a, short b, short d, short e, short f, int g) { return echo(c, "Setcom(%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g); }
+BOOL SyleRo_StepRatio(Ctx *c, int a, int b, short d) { return echo(c, "StepRatio(%d,%d,%d)", a, b, d); }
+BOOL SyleRo_ConnPath(Ctx *c, double a, short b, short d) { return echo(c, "ConnPath(%g,%d,%d)", a, b, d); }
+BOOL SyleRo_UserFrame(Ctx *c, short a, short b, double *d) { return echo(c, "UserFrame(%d,%d)", a, b); }
+BOOL SyleRo_UserFrameB(Ctx *c, short a) { return echo(c, "UserFrameB(%d)", a); }
+BOOL SyleRo_EncoderRatio(Ctx *c, int a, int b, short d) { return echo(c, "EncoderRatio(%d,%d,%d)", a, b, d); }
+BOOL SyleRo_MoveSpherical(Ctx *c, double a, double b, double d, double e, double f, double g, short h, short i, short j, double k, double l, double m) { return echo(c, "MoveSpherical(%g,%g,%g,%g,%g,%g,%d,%d,%d,%g,%g,%g)", a, b, d, e, f, g, h, i, j, k, l, m); }
+BOOL SyleRo_MoveSphericalSP(Ctx *c, double a, double b, double d, double e, double f, double g, short h, short i, short j, double k, double l, double m) { return echo(c, "MoveSphericalSP(%g,%g,%g,%g,%g,%g,%d,%d,%d,%g,%g,%g)", a, b, d, e, f, g, h, i, j, k, l, m); }
+BOOL SyleRo_MoveCircSP(Ctx *c, double a, double b, double d, double e, short f, short g, short h, short i) { return echo(c, "MoveCircSP(%g,%g,%g,%g,%d,%d,%d,%d)", a, b, d, e, f, g, h, i); }
+BOOL SyleRo_MoveHelicalSP(Ctx *c, double a, double b, double d, double e, short f, double g, short h, short i) { return echo(c, "MoveHelicalSP(%g,%g,%g,%g,%d,%g,%d,%d)", a, b, d, e, f, g, h, i); }
+BOOL SyleRo_FrameGroup(Ctx *c, short a, short b, short d) { return echo(c, "FrameGroup(%d,%d,%d)", a, b, d); }
+BOOL SyleRo_MoveContour(Ctx *c, short a, short b, short d, short e, short f, short g, short h, short i, short j) { return echo(c, "MoveContour(%d,%d,%d,%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g, h, i, j); }
+BOOL SyleRo_FrameTrans(Ctx *c, short a, short b, short d, double e, short f) { return echo(c, "FrameTrans(%d,%d,%d,%g,%d)", a, b, d, e, f); }
+BOOL SyleRo_UserFrameTrans(Ctx *c, short a, short b, short d, short e, short f, short g, short h) { return echo(c, "UserFrameTrans(%d,%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g, h); }
+BOOL SyleRo_AddDac(Ctx *c, short a, short b) { return echo(c, "AddDac(%d,%d)", a, b); }
+BOOL SyleRo_AxesDiff(Ctx *c, short a, short b, short d) { return echo(c, "AxesDiff(%d,%d,%d)", a, b, d); }
+BOOL SyleRo_FlexLink(Ctx *c, double a, double b, double d, short e, short f, short g, short h, short i, short j, double k, short l) { return echo(c, "FlexLink(%g,%g,%g,%d,%d,%d,%d,%d,%d,%g,%d)", a, b, d, e, f, g, h, i, j, k, l); }
+BOOL SyleRo_HwPswitch(Ctx *c, short a, short b, short d, int e, int f, short g) { return echo(c, "HwPswitch(%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g); }
+BOOL SyleRo_MoveRelSeq(Ctx *c, short a, short b, short d, short e, double f, short g, double h, short i) { return echo(c, "MoveRelSeq(%d,%d,%d,%d,%g,%d,%g,%d)", a, b, d, e, f, g, h, i); }
+BOOL SyleRo_MoveAbsSeq(Ctx *c, short a, short b, short d, short e, double f, short g, double h, short i) { return echo(c, "MoveAbsSeq(%d,%d,%d,%d,%g,%d,%g,%d)", a, b, d, e, f, g, h, i); }
+BOOL SyleRo_MoveAdd(Ctx *c, double a, short b) { return echo(c, "MoveAdd(%g,%d)", a, b); }
+BOOL SyleRo_MovePick(Ctx *c, short a, double b, double d, double e, double f, double g, double h, double i, double j, double k, double l, double m, double n, short o) { return echo(c, "MovePick(%d,%g,%g,%g,%g,%g,%g,%g,%g,%g,%g,%g,%g,%d)", a, b, d, e, f, g, h, i, j, k, l, m, n, o); }
+BOOL SyleRo_MoveDispense(Ctx *c, short a, short b, short d, short e, short f, short g, short h, short i, short j, short k) { return echo(c, "MoveDispense(%d,%d,%d,%d,%d,%d,%d,%d,%d,%d)", a, b, d, e, f, g, h, i, j, k); }
+BOOL SyleRo_MoveTang(Ctx *c, double a, short b, short d) { return echo(c, "MoveTang(%g,%d,%d)", a, b, d); }
+BOOL SyleRo_SphereCentre(Ctx *c, short a, short b, short d) { return echo(c, "SphereCentre(%d,%d,%d)", a, b, d); }
+BOOL SyleRo_Sync(Ctx *c, short a, double b, double d, short e, double f, double g, double h, short i) { return echo(c, "Sync(%d,%g,%g,%d,%g,%g,%g,%d)", a, b, d, e, f, g, h, i); }
+BOOL SyleRo_ToolOffset(Ctx *c, short a, double b, double d, double e) { return echo(c, "ToolOffset(%d,%g,%g,%g)", a, b, d, e); }
+BOOL SyleRo_PWMControl(Ctx *c, short a, double b, short d, short e, short f, short g, short h) { return echo(c, "PWMControl(%d,%g,%d,%d,%d,%d,%d)", a, b, d, e, f, g, h); }
+BOOL SyleRo_SetMotion(Ctx *c, short a, double b, double d, double e, double f) { return echo(c, "SetMotion(%d,%g,%g,%g,%g)", a, b, d, e, f); }
+BOOL SyleRo_SetMotionSP(Ctx *c, short a, double b, double d, double e, double f, double g, double h, double i, double j) { return echo(c, "SetMotionSP(%d,%g,%g,%g,%g,%g,%g,%g,%g)", a, b, d, e, f, g, h, i, j); }
+BOOL SyleRo_Backlash(Ctx *c, short a, short b, double d, double e, double f) { return echo(c, "Backlash(%d,%d,%g,%g,%g)", a, b, d, e, f); }
