@@ -5,6 +5,7 @@
  * that SyleRo_CreateContext makes; routines that would only act on the machine echo themselves as a
  * MESSAGE event. It drives no hardware and holds no controller key.
  */
+#include <limits.h>
 #include <stdarg.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -582,7 +583,7 @@ BOOL SyleRo_LoadProject(Ctx *c, const char *ProjectFile)
 	OPEN;
 	FILE *file = fopen(ProjectFile, "r");
 	if (!file) return result(c, E_FILE);
-	char path[4096 + TEXT];
+	char path[PATH_MAX + TEXT];
 	int n = folder(ProjectFile);
 	memcpy(path, ProjectFile, n);
 	BOOL loaded = 1;
